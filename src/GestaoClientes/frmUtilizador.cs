@@ -49,6 +49,8 @@ namespace IxleLor.GestaoClientes
         public static InsertOrUpdateResult Delete(WSReferencia referencia)
         {
             InsertOrUpdateResult result = GlobalMB.WebServer.webservice.CancelarRegistoUtilizador(referencia);
+            if (result.Ok)
+                ImprimirDocCancelar.Print(new System.Drawing.Printing.PrinterSettings(), GlobalMB.WebServer.webservice.GetUserBySysID(referencia.SysID, referencia.Processo), referencia, GlobalMB.WebServer.webservice.GetTerceiroByReferencia(referencia), DateTime.Now);
 
             return result;
         }
