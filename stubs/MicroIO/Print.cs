@@ -24,6 +24,7 @@ namespace MicroIO.Print
 
     public class Draw : IDraw
     {
+        private const float Px = Impressora.Dpi / 25.4f;
         private readonly Graphics _g;
         private string _fonte;
         private int _tamanho = 10;
@@ -64,49 +65,54 @@ namespace MicroIO.Print
 
         public void Text(int x, int y, string s)
         {
-            Escreve(s, new RectangleF(x, y, Impressora.Largura - x, Impressora.Altura - y), StringAlignment.Near, StringAlignment.Near);
+            Escreve(s, Mm(x, y, Impressora.Largura - x, Impressora.Altura - y), StringAlignment.Near, StringAlignment.Near);
         }
 
         public void Text(int x, int y, int w, int h, string s)
         {
-            Escreve(s, new RectangleF(x, y, w, h), StringAlignment.Near, StringAlignment.Near);
+            Escreve(s, Mm(x, y, w, h), StringAlignment.Near, StringAlignment.Near);
         }
 
         public void TextVC(int x, int y, int w, int h, string s)
         {
-            Escreve(s, new RectangleF(x, y, w, h), StringAlignment.Near, StringAlignment.Center);
+            Escreve(s, Mm(x, y, w, h), StringAlignment.Near, StringAlignment.Center);
         }
 
         public void TextCVC(int x, int y, int w, int h, string s)
         {
-            Escreve(s, new RectangleF(x, y, w, h), StringAlignment.Center, StringAlignment.Center);
+            Escreve(s, Mm(x, y, w, h), StringAlignment.Center, StringAlignment.Center);
         }
 
         public void TextR(int x, int y, int w, int h, string s)
         {
-            Escreve(s, new RectangleF(x, y, w, h), StringAlignment.Far, StringAlignment.Near);
+            Escreve(s, Mm(x, y, w, h), StringAlignment.Far, StringAlignment.Near);
         }
 
         public void TextRVC(int x, int y, int w, int h, string s)
         {
-            Escreve(s, new RectangleF(x, y, w, h), StringAlignment.Far, StringAlignment.Center);
+            Escreve(s, Mm(x, y, w, h), StringAlignment.Far, StringAlignment.Center);
         }
 
         public void Rectangle(Brush brush, int x, int y, int w, int h)
         {
-            using (Pen pen = new Pen(brush, 0.2f))
-                _g.DrawRectangle(pen, x, y, w, h);
+            using (Pen pen = new Pen(brush))
+                _g.DrawRectangle(pen, x * Px, y * Px, w * Px, h * Px);
         }
 
         public void Fill(Brush brush, int x, int y, int w, int h)
         {
-            _g.FillRectangle(brush, x, y, w, h);
+            _g.FillRectangle(brush, Mm(x, y, w, h));
         }
 
         public void Line(int x, int y, int w, int h)
         {
-            using (Pen pen = new Pen(Color.Black, 0.2f))
-                _g.DrawLine(pen, x, y, x + w, y + h);
+            _g.DrawLine(Pens.Black, x * Px, y * Px, (x + w) * Px, (y + h) * Px);
+        }
+
+        /// <summary>Milímetros da página em pontos da imagem.</summary>
+        private static RectangleF Mm(int x, int y, int w, int h)
+        {
+            return new RectangleF(x * Px, y * Px, w * Px, h * Px);
         }
 
         private void Escreve(string s, RectangleF caixa, StringAlignment horizontal, StringAlignment vertical)
@@ -129,7 +135,7 @@ namespace MicroIO.Print
     {
         internal const int Largura = 210;
         internal const int Altura = 297;
-        private const float Dpi = 100f;
+        internal const float Dpi = 100f;
 
         internal static string Pasta
         {
@@ -155,7 +161,6 @@ namespace MicroIO.Print
                         using (Graphics g = Graphics.FromImage(imagem))
                         {
                             g.Clear(Color.White);
-                            g.PageUnit = GraphicsUnit.Millimeter;
                             draw = new Draw(g, fonte);
                             desenha(draw, pagina);
                         }
