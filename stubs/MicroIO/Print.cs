@@ -198,17 +198,12 @@ namespace MicroIO.Print.Reports
         }
     }
 
+    /// <summary>A impressora do stand-in é sempre a mesma: as definições não mudam nada.</summary>
     public class ReportSettings
     {
         public ReportSettings(PrinterSettings printerSettings, bool landscape)
         {
-            PrinterSettings = printerSettings;
-            Landscape = landscape;
         }
-
-        public PrinterSettings PrinterSettings { get; private set; }
-
-        public bool Landscape { get; private set; }
     }
 
     public class ReportPage
@@ -216,23 +211,19 @@ namespace MicroIO.Print.Reports
         protected const int Margem = 15;
         protected const int Largura = Impressora.Largura - 2 * Margem;
 
+        protected readonly string Titulo;
+        private readonly string _fonte;
+
         public ReportPage(ReportSettings settings, string titulo, string fonte)
         {
-            Settings = settings;
             Titulo = titulo;
-            Fonte = fonte;
+            _fonte = fonte;
         }
-
-        public ReportSettings Settings { get; private set; }
-
-        public string Titulo { get; private set; }
-
-        public string Fonte { get; private set; }
 
         /// <summary>Imprime as páginas 1 .. paginas de cada cópia; impressora null: a de omissão.</summary>
         public void Print(int paginas, string impressora, int copias)
         {
-            Impressora.Imprime(Titulo, paginas, copias, Fonte, PrintPage);
+            Impressora.Imprime(Titulo, paginas, copias, _fonte, PrintPage);
         }
 
         protected virtual void PrintPage(Draw draw, int pagina)
