@@ -117,13 +117,14 @@ namespace MicroIO.Print
 
         private void Escreve(string s, RectangleF caixa, StringAlignment horizontal, StringAlignment vertical)
         {
-            Textos.Add(s ?? "");
+            string texto = s ?? "";
+            Textos.Add(texto);
             using (Font font = new Font(_fonte, _tamanho, _estilo, GraphicsUnit.Point))
             using (StringFormat formato = new StringFormat())
             {
                 formato.Alignment = horizontal;
                 formato.LineAlignment = vertical;
-                _g.DrawString(s ?? "", font, Brushes.Black, caixa, formato);
+                _g.DrawString(texto, font, Brushes.Black, caixa, formato);
             }
         }
     }
@@ -149,7 +150,8 @@ namespace MicroIO.Print
         /// <summary>Imprime as cópias do documento; desenha recebe cada página, numeradas de 1.</summary>
         internal static void Imprime(string documento, int paginas, int copias, string fonte, Action<Draw, int> desenha)
         {
-            Directory.CreateDirectory(Pasta);
+            string pasta = Pasta;
+            Directory.CreateDirectory(pasta);
             for (int copia = 1; copia <= copias; copia++)
             {
                 for (int pagina = 1; pagina <= paginas; pagina++)
@@ -164,7 +166,7 @@ namespace MicroIO.Print
                             draw = new Draw(g, fonte);
                             desenha(draw, pagina);
                         }
-                        string ficheiro = Path.Combine(Pasta, documento + "-" + copia + "-" + pagina);
+                        string ficheiro = Path.Combine(pasta, documento + "-" + copia + "-" + pagina);
                         imagem.Save(ficheiro + ".png", ImageFormat.Png);
                         File.WriteAllLines(ficheiro + ".txt", draw.Textos);
                     }
