@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.ExceptionServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MicroIO.Multibanco.Interface;
 using MicroIO.Multibanco.Interface.p;
@@ -76,6 +77,12 @@ namespace IxleLor.Tests
         protected string[] Pagina(string nome)
         {
             return File.ReadAllLines(Path.Combine(Impressos, nome + ".txt"));
+        }
+
+        /// <summary>Quantas vezes a página mostra a referência, impressa como "123 456 789".</summary>
+        protected static int ReferenciaImpressa(string[] pagina, string referencia)
+        {
+            return Array.FindAll(pagina, t => Regex.IsMatch(t, "^[0-9]{3} [0-9]{3} [0-9]{3}$") && t.Replace(" ", "") == referencia).Length;
         }
 
         protected string[] PaginasImpressas()

@@ -1,7 +1,5 @@
 using System;
-using System.Text.RegularExpressions;
 using IxleLor.GestaoClientes;
-using MicroIO.Multibanco.Interface;
 using MicroIO.Multibanco.Interface.p;
 using Xunit;
 
@@ -25,7 +23,7 @@ namespace IxleLor.Tests
             Assert.Contains("Ana Sousa", pagina);
             Assert.Contains("301", pagina);
             Assert.Contains("Feminino", pagina);
-            Assert.Contains(pagina, t => Regex.IsMatch(t, "^[0-9]{3} [0-9]{3} [0-9]{3}$") && t.Replace(" ", "") == referencia.Referencia);
+            Assert.Equal(1, ReferenciaImpressa(pagina, referencia.Referencia));
             Assert.Contains(pagina, t => t.StartsWith(DateTime.Now.ToString("yyyy-MM-dd ")));
 
             InsertOrUpdateResult outraVez = frmUtilizador.Delete(referencia);

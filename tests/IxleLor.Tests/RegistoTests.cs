@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using IxleLor.GestaoClientes;
 using MicroIO.Multibanco.Interface;
@@ -38,7 +37,7 @@ namespace IxleLor.Tests
             string[] anexo = Pagina("MBdoc2-1-1");
             Assert.Contains("101", anexo);
             Assert.Equal(2, Array.FindAll(anexo, t => t == "12345").Length);
-            Assert.Equal(2, Array.FindAll(anexo, t => Regex.IsMatch(t, "^[0-9]{3} [0-9]{3} [0-9]{3}$") && t.Replace(" ", "") == r).Length);
+            Assert.Equal(2, ReferenciaImpressa(anexo, r));
             Assert.Contains("250,00", anexo);
             Assert.Contains("Entre 10,00 a 250,00", anexo);
             DateTime limite = hoje.AddDays(30);
