@@ -64,7 +64,7 @@ namespace IxleLor.GestaoClientes
             if (form.ShowDialog() != DialogResult.OK) return;
 
             InsertOrUpdateResult result = GlobalMB.WebServer.webservice.AtualizarTerceiro(form.Terceiro);
-
+            if (!result.Ok) throw new Exception(result.ErrorMessage);
         }
         public WSUser User
         {

@@ -102,7 +102,10 @@ namespace IxleLor.GestaoClientes
             {
                 _terceiro = GlobalMB.WebServer.webservice.GetTerceiroByUser(User);
             }
-            catch { }
+            catch (Exception e)
+            {
+                MsgBox.Go(MsgTipo.Alerta, e.Message, MsgBots.Ok);
+            }
             CleanRecord();
 
             return _terceiro;

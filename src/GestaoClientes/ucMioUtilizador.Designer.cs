@@ -506,7 +506,7 @@ namespace IxleLor.GestaoClientes
             this.tbRequerenteEmail.HasSearchDelay = false;
             this.tbRequerenteEmail.HourFormat = "";
             this.tbRequerenteEmail.Location = new System.Drawing.Point(279, 124);
-            this.tbRequerenteEmail.MaxLength = 9;
+            this.tbRequerenteEmail.MaxLength = 0;
             this.tbRequerenteEmail.Name = "tbRequerenteEmail";
             this.tbRequerenteEmail.Size = new System.Drawing.Size(147, 20);
             this.tbRequerenteEmail.TabIndex = 2;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -102,6 +103,14 @@ namespace IxleLor.Tests
         protected static void Clica(Form form, string botao)
         {
             Controlo<Button>(form, botao).PerformClick();
+        }
+
+        /// <summary>Escreve no campo como o teclado: um WM_CHAR por carácter.</summary>
+        protected static void Escreve(TextBox campo, string texto)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char c in texto)
+                wndProc.Invoke(campo, new object[] { Message.Create(campo.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
         }
 
         /// <summary>

@@ -18,13 +18,39 @@ namespace IxleLor.Tests
             {
                 campos = new[] { Controlo<TextBox>(form, "tbNome").Text, Controlo<TextBox>(form, "tbReferencia").Text, Controlo<TextBox>(form, "tbEntidade").Text, Controlo<TextBox>(form, "tbRequerenteMorada").Text };
                 Controlo<TextBox>(form, "tbRequerenteMorada").Text = "Rua Nova 2";
+                Escreve(Controlo<TextBox>(form, "tbRequerenteEmail"), "rui.sousa@exemplo.pt");
                 Clica(form, "botOK");
             });
 
             Assert.Equal(activa.Referencia, referencia.Referencia);
             Assert.Equal(new[] { "Ana", activa.Referencia, "12345", "Rua Exemplo 1" }, campos);
             Assert.Equal("Rua Nova 2", Servidor.GetTerceiroByUser(aluno).Morada);
+            Assert.Equal("rui.sousa@exemplo.pt", Servidor.GetTerceiroByUser(aluno).Email);
             Assert.Empty(PaginasImpressas());
+        }
+
+        [Fact]
+        public void DetalheRecusadoPeloServidorMostraOAlertaEDevolveNull()
+        {
+            WSUser aluno = Aluno(205);
+            Registado(aluno);
+            string alerta = null;
+
+            // Enquanto o detalhe está aberto, o aluno passa a ter outro encarregado noutro posto.
+            WSReferencia referencia = Conduz(() => GestaoCliente.Run(null, aluno),
+                form =>
+                {
+                    Servidor.InserirUtilizador(aluno, Encarregado("987654321"));
+                    Clica(form, "botOK");
+                },
+                form =>
+                {
+                    alerta = form.Text + ": " + Controlo<Label>(form, "lbTexto").Text;
+                    form.Close();
+                });
+
+            Assert.Null(referencia);
+            Assert.Equal("Alerta: Requerente desconhecido.", alerta);
         }
 
         [Fact]
