@@ -105,6 +105,14 @@ namespace IxleLor.Tests
             Controlo<Button>(form, botao).PerformClick();
         }
 
+        /// <summary>O alerta de MsgBox, como "Tipo: texto", e fecha-o.</summary>
+        protected static string Alerta(Form form)
+        {
+            string alerta = form.Text + ": " + Controlo<Label>(form, "lbTexto").Text;
+            form.Close();
+            return alerta;
+        }
+
         /// <summary>Escreve no campo como o teclado: um WM_CHAR por carácter.</summary>
         protected static void Escreve(TextBox campo, string texto)
         {

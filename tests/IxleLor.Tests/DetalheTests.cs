@@ -43,11 +43,7 @@ namespace IxleLor.Tests
                     Servidor.InserirUtilizador(aluno, Encarregado("987654321"));
                     Clica(form, "botOK");
                 },
-                form =>
-                {
-                    alerta = form.Text + ": " + Controlo<Label>(form, "lbTexto").Text;
-                    form.Close();
-                });
+                form => alerta = Alerta(form));
 
             Assert.Null(referencia);
             Assert.Equal("Alerta: Requerente desconhecido.", alerta);
@@ -96,11 +92,7 @@ namespace IxleLor.Tests
 
             Conduz(() => frmUtilizador.Run(null, aluno),
                 form => Clica(form, "btImprimir"),
-                form =>
-                {
-                    erro = form.Text + ": " + Controlo<Label>(form, "lbTexto").Text;
-                    form.Close();
-                },
+                form => erro = Alerta(form),
                 form => Clica(form, "mioBotao2"));
 
             Assert.Equal("Critico: Não foi possível imprimir documento.", erro);

@@ -97,11 +97,7 @@ namespace IxleLor.Tests
                     Servidor.RegistarUtilizador(aluno, Servidor.GetTerceiroByUser(aluno));
                     Clica(form, "botOK");
                 },
-                form =>
-                {
-                    alerta = form.Text + ": " + Controlo<Label>(form, "lbTexto").Text;
-                    form.Close();
-                });
+                form => alerta = Alerta(form));
 
             Assert.Null(referencia);
             Assert.Equal("Alerta: O utilizador já tem uma referência activa.", alerta);
