@@ -43,7 +43,7 @@ namespace IxleLor.GestaoClientes
             rpt.OnPageHeaderGetHeight += new MicroIO.Relatorios.MioReportPage.EventGetHeight(rpt_OnPageHeaderGetHeight);
             rpt.OnPageHeaderPaint += new MicroIO.Relatorios.MioReportPage.EventPaintPage(rpt_OnPageHeaderPaint);
 
-            ((ReportPage)rpt).Print(1, null, 2);
+            rpt.Print(1, null, 2);
         }
 
         private void rpt_OnPageHeaderPaint(Draw draw, int x0, int y0, int xx, int pagina)
