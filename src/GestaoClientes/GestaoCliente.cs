@@ -26,9 +26,6 @@ namespace IxleLor.GestaoClientes
             catch (Exception e)
             {
                 MsgBox.Go(MsgTipo.Alerta, e.Message, MsgBots.Ok);
-                InsertOrUpdateResult i=new InsertOrUpdateResult();
-                i.ErrorMessage=e.ToString();
-                i.Ok=false;
                 return null;
             }
         }
