@@ -31,9 +31,7 @@ namespace IxleLor.GestaoClientes
             form.User = user;
             if (form.ShowDialog(parent) != DialogResult.OK) return null;
 
-            InsertOrUpdateResult result = GlobalMB.WebServer.webservice.AtualizarTerceiro(form.Terceiro);
-
-            return result;
+            return GlobalMB.WebServer.webservice.AtualizarTerceiro(form.Terceiro);
         }
 
         private void botOK_Click_1(object sender, EventArgs e)
