@@ -48,9 +48,9 @@ namespace IxleLor.GestaoClientes
             return referencia;
         }
 
-        private void ucMioTerceiro1_OnNextEnabled(bool activo)
+        private void ucMioTerceiro1_OnNextEnabled(bool enabled)
         {
-            this.botOK.Enabled = activo;
+            this.botOK.Enabled = enabled;
         }
     }
 }

@@ -18,7 +18,7 @@ namespace IxleLor.GestaoClientes
 
         #region Delegates
 
-        public delegate void EventNextEnabled(bool error);
+        public delegate void EventNextEnabled(bool enabled);
  
         #endregion Delegates
 
@@ -550,10 +550,10 @@ namespace IxleLor.GestaoClientes
             remove { _onNextEnabled -= value; }
         }
 
-        protected bool RaiseNextEnabled(bool error)
+        protected bool RaiseNextEnabled(bool enabled)
         {
             if (_onNextEnabled != null)
-                _onNextEnabled(error);
+                _onNextEnabled(enabled);
             return false;
         }
   
