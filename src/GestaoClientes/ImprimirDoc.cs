@@ -38,17 +38,17 @@ namespace IxleLor.GestaoClientes
 
         private void PrintDoc()
         {
-            ReportPDFPage rr = new ReportPDFPage();
-            rr.OnPrintPage += new ReportPDFPage.EventPrintPage(rr_OnPrintPage);
+            ReportPDFPage rpt = new ReportPDFPage();
+            rpt.OnPrintPage += new ReportPDFPage.EventPrintPage(rpt_OnPrintPage);
 
             _anexo = false;
-            rr.Print(System.Windows.Forms.Application.StartupPath + "\\MBdoc.dll", 2, 2);
+            rpt.Print(System.Windows.Forms.Application.StartupPath + "\\MBdoc.dll", 2, 2);
 
             _anexo = true;
-            rr.Print(System.Windows.Forms.Application.StartupPath + "\\MBdoc2.dll", 1, 1);
+            rpt.Print(System.Windows.Forms.Application.StartupPath + "\\MBdoc2.dll", 1, 1);
         }
 
-        private void rr_OnPrintPage(MicroIO.Print.IDraw draw, int pagina)
+        private void rpt_OnPrintPage(MicroIO.Print.IDraw draw, int pagina)
         {
            
             switch (pagina)
