@@ -10,7 +10,6 @@ namespace IxleLor.GestaoClientes
 {
     public class ImprimirDoc  
     {
-        private System.Drawing.Printing.PrinterSettings _ps;
         private Boolean _anexo = false;
         private WSUser _User;
         private WSReferencia _Referencia;
