@@ -127,12 +127,12 @@ namespace IxleLor.GestaoClientes
         private void btImprimir_Click(object sender, EventArgs e)
         {
 
-            WSPerfil w = GlobalMB.WebServer.webservice.GetPerfilByUser(User);
+            WSPerfil perfil = GlobalMB.WebServer.webservice.GetPerfilByUser(User);
 
-            if (User != null && Referencia != null && Terceiro != null && w!=null)
+            if (User != null && Referencia != null && Terceiro != null && perfil!=null)
             {
                     WSTerceiro newpass = GlobalMB.WebServer.webservice.GetNewPassword(Terceiro);
-                    ImprimirDoc.Print(User, Referencia, newpass,w,true);
+                    ImprimirDoc.Print(User, Referencia, newpass,perfil,true);
                 
             }
             else
